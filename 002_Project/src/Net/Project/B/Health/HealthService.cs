@@ -30,11 +30,9 @@ namespace Net.Project.B.Health
         public static void SetHealth(int id,int newHealth)
         {
             // Seeds an unseen id at 100 before overwriting it.
-            Healths.GetOrAdd(id,100);
+            var oldHealth = Healths.GetOrAdd(id,100);
             Healths.Set(id, newHealth);
-            // Old and new health are both given as newHealth, so listeners cannot see the earlier
-            // value.
-            OnHealthChanged?.Invoke(id, newHealth, newHealth, null);
+            OnHealthChanged?.Invoke(id, oldHealth, newHealth, null);
         }
         [BITCommand]
         public static void AddHealth(int id, int newHealth)

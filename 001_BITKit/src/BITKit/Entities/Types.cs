@@ -1,0 +1,10 @@
+namespace BITKit.Entities
+{
+    public interface IEntryElement
+    {
+    }
+
+    public interface IEntity
+    {
+    }
+}

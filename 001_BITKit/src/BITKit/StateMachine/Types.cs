@@ -1,0 +1,10 @@
+namespace BITKit.StateMachine
+{
+    public interface IState
+    {
+    }
+
+    public interface IStateMachine<T>
+    {
+    }
+}

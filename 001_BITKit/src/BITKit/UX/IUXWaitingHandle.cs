@@ -1,0 +1,6 @@
+namespace BITKit.UX
+{
+    public interface IUXWaitingHandle
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace BITKit.WorldNode
+{
+    public interface IWorldNode
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Net.Project.B.Interaction
+{
+    public interface IWorldInteractionType
+    {
+    }
+}

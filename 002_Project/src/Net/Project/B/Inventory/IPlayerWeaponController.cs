@@ -1,0 +1,6 @@
+namespace Net.Project.B.Inventory
+{
+    public interface IPlayerWeaponController
+    {
+    }
+}

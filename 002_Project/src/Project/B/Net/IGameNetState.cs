@@ -1,0 +1,6 @@
+namespace Project.B.Net
+{
+    public interface IGameNetState
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Project.B.Skin
+{
+    public interface IPlayerReplacedSkinData
+    {
+    }
+}
