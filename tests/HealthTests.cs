@@ -31,14 +31,16 @@ namespace Net.Project.B.Tests
             var seen = new List<int>();
             Func<int, int, int, object, int> first = (id, old, value, arg) => { seen.Add(value); return value - 5; };
             Func<int, int, int, object, int> second = (id, old, value, arg) => { seen.Add(value); return value * 2; };
-            Action<int, int, int, object> changed = (id, old, value, arg) => seen.Add(old * 1000 + value);
+            var changes = new List<(int, int)>();
+            Action<int, int, int, object> changed = (id, old, value, arg) => changes.Add((old, value));
             service.OnHealthPlus += first;
             service.OnHealthPlus += second;
             service.OnHealthChanged += changed;
             try
             {
                 Assert.Equal(50, await service.AddHealth(101, -20, null));
-                Assert.Equal(new[] { -20, -25, 100 * 1000 + 50 }, seen);
+                Assert.Equal(new[] { -20, -25 }, seen);
+                Assert.Equal(new[] { (100, 50) }, changes);
                 Assert.Equal(50, service.Healths[101]);
             }
             finally
