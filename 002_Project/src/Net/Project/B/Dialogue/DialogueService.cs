@@ -78,10 +78,9 @@ namespace Net.Project.B.Dialogue
         {
             // A clashing Identity is replaced by one above the current largest key; this changes
             // only the caller's object when dialogueData is a boxed struct.
-            if (!_dialogues.TryAdd(dialogueData.Identity, dialogueData))
+            while (!_dialogues.TryAdd(dialogueData.Identity, dialogueData))
             {
                 dialogueData.Identity=_dialogues.Keys.Max()+1;
-                _dialogues.TryAdd(dialogueData.Identity, dialogueData);
             }
             // OnDialogueEnd fires only after every OnDialogueStart task has completed.
             await OnDialogueStart.UniTaskFunc(dialogueData);

@@ -8,6 +8,7 @@ namespace Net.Project.B.WorldNode
     using BITKit;
     using BITKit.WorldNode;
     using Net.Project.B.Door;
+    using UnityEngine;
 
     //门节点
     [Serializable]
@@ -32,6 +33,7 @@ namespace Net.Project.B.WorldNode
         /// string.
         /// </summary>
         public string ItemPath => itemPath.Value;
+        [SerializeReference]
         private IReference itemPath;
     }
 }
