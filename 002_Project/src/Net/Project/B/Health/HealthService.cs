@@ -35,20 +35,20 @@ namespace Net.Project.B.Health
             OnHealthChanged?.Invoke(id, oldHealth, newHealth, null);
         }
         [BITCommand]
-        public static void AddHealth(int id, int newHealth)
+        public static void AddHealth(int id, int value)
         {
             Healths.GetOrAdd(id, 100);
             // Throws if no HealthService has been built, because _singleton is still null.
-            _singleton.AddHealth(id,newHealth,null).Forget();
+            _singleton.AddHealth(id,value,null).Forget();
         }
         private static readonly ConcurrentDictionary<int, int> Healths = new();
         IReadOnlyDictionary<int, int> IHealthService.Healths => Healths;
-        private static event Func<int, int,int, object,int> OnHealthChange;
+        private static event Func<int, int,int, object,int> OnHealthPlus;
         private static event Action<int,int,int,object> OnHealthChanged;
         event Func<int, int, int, object, int> IHealthService.OnHealthPlus
         {
-            add => OnHealthChange += value;
-            remove => OnHealthChange -= value;
+            add => OnHealthPlus += value;
+            remove => OnHealthPlus -= value;
         }
 
         event Action<int, int, int, object> IHealthService.OnHealthChanged
@@ -67,7 +67,7 @@ namespace Net.Project.B.Health
             //read
             var oldHealth=Healths.GetOrAdd(id,100);
             // Relies on CastAsFunc to handle an event with no subscribers.
-            foreach (var invoker in OnHealthChange.CastAsFunc())
+            foreach (var invoker in OnHealthPlus.CastAsFunc())
             {
                 value=invoker(id, oldHealth, value, arg);
             }
@@ -104,7 +104,7 @@ namespace Net.Project.B.Health
         /// <summary>
         /// Returns the amount the health service should apply; 0 absorbs the change.
         /// </summary>
-        private  int OnHealthPlus(int id, int oldHp, int plus, object sendor)
+        private  int OnHealthPlus(int id, int oldHp, int plus, object sender)
         {
             var knocked = _knocked.Contains(id);
             // Entities already below zero, heals, and damage that leaves health at -1 or above
@@ -148,20 +148,20 @@ namespace Net.Project.B.Health
             }
         }
 
-        private void OnHealthChanged(int arg1, int arg2, int arg3, object arg4)
+        private void OnHealthChanged(int id, int oldHealth, int newHealth, object arg)
         {
-            var knocked = _knocked.Contains(arg1);
+            var knocked = _knocked.Contains(id);
             if (!knocked)
             {
                 return;
             }
             // Any rise in health gets a knocked entity back up and clears its pool.
-            if (arg3 <= arg2)
+            if (newHealth <= oldHealth)
                 return;
-            _knocked.Remove(arg1);
-            _knockedHealth.TryRemove(arg1, out var _);
-            _onKnocked?.Invoke(arg1, false);
-            _logger.LogInformation($"Entity {arg1} 自起了");
+            _knocked.Remove(id);
+            _knockedHealth.TryRemove(id, out var _);
+            _onKnocked?.Invoke(id, false);
+            _logger.LogInformation($"Entity {id} 自起了");
         }
         private static event Action<int, bool> _onKnocked;
         private static event Action<int, int, int> _onKnockedHealthChanged;
