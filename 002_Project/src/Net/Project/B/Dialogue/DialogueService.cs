@@ -96,8 +96,7 @@ namespace Net.Project.B.Dialogue
             {
                 throw new NullReferenceException("OnDialogueChoose is null,unable to create dialogue");
             }
-            var task=OnDialogueChoose.Invoke(dialogueData, dialogueChoices);
-            var index = await task;
+            var index = await OnDialogueChoose.Invoke(dialogueData, dialogueChoices);
             // The returned index must lie within dialogueChoices, or ElementAt throws.
             OnDialogueChose?.Invoke(dialogueData, dialogueChoices.ElementAt(index));
             return index;
